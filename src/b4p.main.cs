@@ -105,10 +105,10 @@ namespace Dbasic {
             if (__main_txtgminfo.Visible) {
                 string t = "LT  " + __main_jddatetime(str(__main_jd), str(__main_tz + __main_dst)) + "\nUT  " + __main_jddatetime(str(__main_jd), "0")
                     + "\nJD  " + __main_jd.ToString("0.0000", CultureInfo.InvariantCulture)
-                    + "\n\nJupiter\nRA  " + __main_degreera(str(__main_jupra)) + "   Dec " + __main_degreede(str(__main_jupdec))
+                    + "\nRA  " + __main_degreera(str(__main_jupra)) + "   Dec " + __main_degreede(str(__main_jupdec))
                     + "\nAlt " + f1(__main_jupalt) + "°   Az " + f1(__main_jupaz) + "°\nDistance " + __main_jupdelta.ToString("0.000", CultureInfo.InvariantCulture) + " AU"
                     + "\nCM I " + f1(__main_cm1) + "°   CM II " + f1(__main_cm2) + "°"
-                    + "\nNext GRS transit " + __main_jddatetime(__main_nextgrstransit(str(__main_jd)), str(__main_tz + __main_dst)) + "\n";
+                    + "\nNext GRS transit " + __main_jddatetime(__main_nextgrstransit(str(__main_jd)), str(__main_tz + __main_dst));
                 for (int i = 0; i < 4; i++) t += "\n" + __main_moonnames[i] + "  X " + f2(__main_moonx[i]) + "  Y " + f2(__main_moony[i]);
                 __main_txtgminfo.Text = t;
             }

@@ -135,7 +135,7 @@ public class MainWindowTests {
     }
 
     [Fact]
-    public void ExitWritesTheIniThatTheNextStartReads() {
+    public void IniWrittenOnExitIsReadByTheNextStart() {
         string ini = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mokusei.ini");
         try {
             b4p app = new b4p();
@@ -145,7 +145,7 @@ public class MainWindowTests {
             app.__main_txtzt.Text = "-7.5";
             app.__main_cmbgmincrement.SelectedIndex = 9;
             app.__main_chkgmconfirm.Checked = true;
-            app.__main_mnuexit_click();
+            app.__main_saveinifile();   // what Exit does before Application.Exit, which would end the test run's message boxes
             Assert.Contains("ew=W", File.ReadAllLines(ini));
             b4p next = new b4p();
             next.__main_app_start();
@@ -153,7 +153,6 @@ public class MainWindowTests {
             Assert.Equal(-7.5, next.__main_tz);
             Assert.Equal(5, next.__main_increment);
             Assert.True(next.__main_chkgmconfirm.Checked);
-            next.__main_frmgalilean.Close();
         } finally {
             File.Delete(ini);
         }
