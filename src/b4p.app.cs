@@ -44,6 +44,7 @@ namespace Dbasic {
         public double[] __main_moonsx = new double[4], __main_moonsy = new double[4];
         public string[] __main_moonnames = { "Io", "Europa", "Ganymede", "Callisto" };
         public string __main_view = "orbit", __main_optic = "bin";
+        public string __main_ephemview = "now";   // on frmgalileanephem: "now", "month", "details" or "tonight"
         public bool __main_parang;
         public double __main_animstart = -1, __main_animstep = 1;
         public DateTimePicker __main_dtpgmset;
