@@ -46,7 +46,7 @@ namespace Dbasic {
         public string __main_frmgmmoons_mousedown(string a, string b) {
             if (num(b) < 20 || num(b) > 85 || num(a) < 0) return "";
             int m = Math.Min(3, (int)(num(a) / 60));
-            Color[] colors = { __main_labio.BackColor, __main_labeu.BackColor, __main_labga.BackColor, __main_labca.BackColor };
+            Color[] colors = mooncolors();
             Graphics g = __main_frmgmmoons.graphics;
             Font font = new Font(FontFamily.GenericSansSerif, 8), bold = new Font(FontFamily.GenericSansSerif, 8, FontStyle.Bold);
             g.FillRectangle(new SolidBrush(__main_frmgmmoons.BackColor), 0, 20, screenX, screenY - 20);
@@ -67,8 +67,8 @@ namespace Dbasic {
             __main_frmgmoverview.Show();
             Graphics g = __main_frmgmoverview.graphics;
             Font font = new Font(FontFamily.GenericSansSerif, 6);
-            Color[] colors = { __main_labio.BackColor, __main_labeu.BackColor, __main_labga.BackColor, __main_labca.BackColor };
-            DateTime lt = DateTime.ParseExact(__main_jddatetime(str(__main_jd), str(__main_tz + __main_dst)), "yyyy/MM/dd HH:mm", CultureInfo.InvariantCulture);
+            Color[] colors = mooncolors();
+            DateTime lt = localtime(__main_jd);
             int days = DateTime.DaysInMonth(lt.Year, lt.Month);
             double jd = __main_jd, jd0 = num(__main_juliandate(new DateTime(lt.Year, lt.Month, 1).Ticks.ToString()));
             double top = 62, h = 204.0 / days, cx = 126, s = 4;
@@ -96,7 +96,7 @@ namespace Dbasic {
         }
 
         public string __main_mnugmearth_click() {
-            __main_jd = num(__main_juliandate(DateTime.Now.Ticks.ToString()));
+            __main_jd = now();
             __main_frmgalileanearth.Show();
             return __main_earthview();
         }
@@ -125,7 +125,7 @@ namespace Dbasic {
             g.DrawString("E", font, Brushes.Silver, 16, 129);
             g.DrawString("W", font, Brushes.Silver, 210, 129);
             double jd = __main_jd;
-            DateTime lt = DateTime.ParseExact(__main_jddatetime(str(jd), str(__main_tz + __main_dst)), "yyyy/MM/dd HH:mm", CultureInfo.InvariantCulture);
+            DateTime lt = localtime(jd);
             double jd0 = num(__main_juliandate(lt.Date.Ticks.ToString()));
             for (int k = 0; k <= 72; k++) {
                 __main_jd = jd0 + k / 72.0;
@@ -150,7 +150,7 @@ namespace Dbasic {
         }
 
         public string __main_mnugmchart_click() {
-            __main_jd = num(__main_juliandate(DateTime.Now.Ticks.ToString()));
+            __main_jd = now();
             __main_frmgmmap.Show();
             return __main_drawjupitermap();
         }

@@ -72,7 +72,7 @@ namespace Dbasic {
 
         // The 0h LT of each day of jd's month (local time).
         double[] monthdays() {
-            DateTime d = DateTime.ParseExact(__main_jddatetime(str(__main_jd), str(__main_tz + __main_dst)), "yyyy/MM/dd HH:mm", CultureInfo.InvariantCulture);
+            DateTime d = localtime(__main_jd);
             double[] days = new double[DateTime.DaysInMonth(d.Year, d.Month)];
             for (int i = 0; i < days.Length; i++) days[i] = localmidnight(__main_jd) + i + 1 - d.Day;
             return days;
@@ -105,7 +105,7 @@ namespace Dbasic {
         }
 
         public string __main_mnuupdateephem_click() {
-            __main_jd = num(__main_juliandate(DateTime.Now.Ticks.ToString()));
+            __main_jd = now();
             if (__main_ephemview == "month") return __main_mnuephemmonthly_click();
             if (__main_ephemview == "details") return __main_mnuephemdetails_click();
             if (__main_ephemview == "tonight") return __main_mnutoday_click();

@@ -44,7 +44,7 @@ namespace Dbasic {
             __main_imagelist4.Add(new Bitmap(Path.Combine(AppPath, "jupiter.gif")));
             __main_tblmoons.LoadCSV(Path.Combine(AppPath, "moons.csv"), ',', true, true);
             __main_registration();
-            __main_jd = num(__main_juliandate(DateTime.Now.Ticks.ToString()));
+            __main_jd = now();
             __main_frmgalilean.Show();
             return __main_galilean();
         }
@@ -116,12 +116,22 @@ namespace Dbasic {
             return "";
         }
 
+        // The moons' colours: the overview legend's.
+        Color[] mooncolors() { return new[] { __main_labio.BackColor, __main_labeu.BackColor, __main_labga.BackColor, __main_labca.BackColor }; }
+
+        // The local date-time of a JD, and the JD of now.
+        DateTime localtime(double t) {
+            return DateTime.ParseExact(__main_jddatetime(str(t), str(__main_tz + __main_dst)), "yyyy/MM/dd HH:mm", CultureInfo.InvariantCulture);
+        }
+
+        double now() { return num(__main_juliandate(DateTime.Now.Ticks.ToString())); }
+
         static string f1(double d) { return d.ToString("0.0", CultureInfo.InvariantCulture); }
         static string f2(double d) { return d.ToString("+0.00;-0.00", CultureInfo.InvariantCulture); }
 
         // A moon as a dot in its legend colour with its initial; remembers where it was drawn for a tap.
         void drawmoon(Graphics g, int i, double x, double y) {
-            Color[] colors = { __main_labio.BackColor, __main_labeu.BackColor, __main_labga.BackColor, __main_labca.BackColor };
+            Color[] colors = mooncolors();
             g.FillEllipse(new SolidBrush(colors[i]), (float)x - 2, (float)y - 2, 5, 5);
             g.DrawString(__main_moonnames[i].Substring(0, 1), new Font(FontFamily.GenericSansSerif, 7), new SolidBrush(colors[i]), (float)x - 4, (float)y - 16);
             __main_moonsx[i] = x;
@@ -143,7 +153,7 @@ namespace Dbasic {
         }
 
         public string __main_buttgmnow_click() {
-            __main_jd = num(__main_juliandate(DateTime.Now.Ticks.ToString()));
+            __main_jd = now();
             return __main_galilean();
         }
 
@@ -235,7 +245,7 @@ namespace Dbasic {
         }
 
         public string __main_mnugmset_click() {
-            __main_dtpgmset.Value = DateTime.ParseExact(__main_jddatetime(str(__main_jd), str(__main_tz + __main_dst)), "yyyy/MM/dd HH:mm", CultureInfo.InvariantCulture);
+            __main_dtpgmset.Value = localtime(__main_jd);
             __main_frmgmset.Show();
             return "";
         }
