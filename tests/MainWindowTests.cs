@@ -96,13 +96,17 @@ public class MainWindowTests {
     [Fact]
     public void MoonBehindJupiterIsHiddenAndOneInFrontIsOnTheDisk() {
         b4p app = new b4p();
+        app.__main_imagelist3.AddRange(new[] { new Bitmap(1, 1), new Bitmap(1, 1), new Bitmap(1, 1), new Bitmap(1, 1) });
         for (double jd = 2448972.5; jd < 2448976.5; jd += 0.02) {
             app.__main_jd = jd;
             app.__main_view = "edge";
             app.__main_galilean();
             double r = Math.Abs(app.__main_moonx[0]);
             if (r < 0.5 && app.__main_moonz[0] < 0) Assert.Equal(-1000, app.__main_moonsx[0]);
-            if (r < 0.5 && app.__main_moonz[0] > 0) Assert.Equal(Color.Red.ToArgb(), Pixel(app, 0).ToArgb());
+            if (r >= 0.5 || app.__main_moonz[0] < 0) continue;
+            Assert.Equal(Color.Red.ToArgb(), Pixel(app, 0).ToArgb());
+            app.__main_frmgalilean_mousedown(app.__main_moonsx[0].ToString(), app.__main_moonsy[0].ToString());
+            Assert.EndsWith("Transit", app.__main_labgmdata.Text);
         }
     }
 
@@ -147,9 +151,11 @@ public class MainWindowTests {
             app.__main_chkgmconfirm.Checked = true;
             app.__main_saveinifile();   // what Exit does before Application.Exit, which would end the test run's message boxes
             Assert.Contains("ew=W", File.ReadAllLines(ini));
+            File.AppendAllText(ini, "latdeg=500\nns=X\ntz=abc\nnot a setting\n");
             b4p next = new b4p();
             next.__main_app_start();
             Assert.Equal(-120, next.__main_lon, 6);
+            Assert.Equal(10, next.__main_lat, 6);
             Assert.Equal(-7.5, next.__main_tz);
             Assert.Equal(5, next.__main_increment);
             Assert.True(next.__main_chkgmconfirm.Checked);
