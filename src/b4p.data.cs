@@ -175,7 +175,7 @@ namespace Dbasic {
                 for (int px = 0; px <= 2 * R; px++) {
                     double u = (px - R) / (double)R, v = (py - R) / (double)R;
                     if (u * u + v * v > 1) continue;
-                    double lat = asin(-v), lon = ang(__main_cm2 + asin(Math.Max(-1, Math.Min(1, -u / Math.Sqrt(1 - v * v)))));
+                    double lat = asin(-v), lon = ang(__main_cm2 + asin(Math.Max(-1, Math.Min(1, v * v < 1 ? -u / Math.Sqrt(1 - v * v) : 0))));
                     int mx = (int)((360 - lon) / 360 * map.Width) % map.Width, my = Math.Min(map.Height - 1, (int)((90 - lat) / 180 * map.Height));
                     disk.SetPixel(px, py, map.GetPixel(mx, my));
                 }

@@ -87,6 +87,9 @@ public class DataTests {
         app.__main_grs = app.__main_cm2 + 150;
         app.__main_drawjupitermap();
         Assert.DoesNotContain(Color.Red.ToArgb(), Pixels(app.__main_frmgmmap, disk));
+        // The disk's top and bottom pixel, on a map whose width is no power of two, draws.
+        app.__main_imagelist4[0] = new Bitmap(3, 3);
+        app.__main_drawjupitermap();
     }
 
     [Fact]
