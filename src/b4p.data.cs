@@ -167,7 +167,7 @@ namespace Dbasic {
             Font font = new Font(FontFamily.GenericSansSerif, 8), small = new Font(FontFamily.GenericSansSerif, 6);
             Brush back = new SolidBrush(__main_frmgmmap.BackColor);
             g.FillRectangle(back, 0, 20, screenX, 140);
-            g.FillRectangle(back, 0, 180, screenX, 88);
+            g.FillRectangle(back, 0, 180, screenX, screenY - 180);
             Bitmap map = (Bitmap)__main_imagelist4[0];
             int R = 56, cx = 64, cy = 90;
             Bitmap disk = new Bitmap(2 * R + 1, 2 * R + 1);
@@ -188,7 +188,7 @@ namespace Dbasic {
                 + __main_jddatetime(__main_nextgrstransit(str(__main_jd)), str(__main_tz + __main_dst)), font, Brushes.White, 128, 40);
             // Star chart: 4 px a degree, RA increasing to the left, Jupiter at the centre.
             double s = 4, ccx = 119, ccy = 224, ra0 = __main_jupra, dec0 = __main_jupdec;
-            g.SetClip(new Rectangle(0, 180, screenX, 88));
+            g.SetClip(new Rectangle(0, 180, screenX, screenY - 180));
             for (double d = Math.Ceiling((dec0 - 12) / 5) * 5; d <= dec0 + 12; d += 5) {
                 float y = (float)(ccy - (d - dec0) * s);
                 g.DrawLine(Pens.DimGray, 0, y, screenX, y);
@@ -196,7 +196,7 @@ namespace Dbasic {
             }
             for (double r = Math.Floor((ra0 - 40) / 5) * 5; r <= ra0 + 40; r += 5) {
                 float x = (float)(ccx - (r - ra0) * s * cos(dec0));
-                g.DrawLine(Pens.DimGray, x, 180, x, 268);
+                g.DrawLine(Pens.DimGray, x, 180, x, screenY);
                 if (ang(r) % 15 == 0 && x > 20) g.DrawString(Math.Round(ang(r) / 15) % 24 + "h", small, Brushes.Gray, x + 1, 258);
             }
             PointF? last = null;

@@ -99,7 +99,7 @@ namespace Dbasic.EnhancedControls {
         // before focus navigation takes them.
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData) {
             if (keySub != null && keyData >= Keys.Left && keyData <= Keys.Down) {
-                Sub.Call(keySub, ((char)(int)keyData).ToString());
+                Sub.Call(keySub, ((char)keyData).ToString());
                 return true;
             }
             return base.ProcessCmdKey(ref msg, keyData);
